@@ -155,7 +155,7 @@ namespace ModelingCommon
             }
 
             //find the entire component
-            Rectangle cropRect = new Rectangle(xmin, ymin, xmax - xmin, ymax - ymin);
+            Rectangle cropRect = new Rectangle(xmin, ymin, xmax - xmin + 1, ymax - ymin + 1);
             Bitmap orgnlBmp = bmp.Clone(cropRect, bmp.PixelFormat);
             // The border is added on every side. For example, a 100x50 crop with borderWidth 10
             // gives a 120x70 image.
