@@ -73,5 +73,19 @@ public class ModelingCommonTests
             Assert.Equal(Color.White.ToArgb(), result.GetPixel(1, 1).ToArgb());
             Assert.Equal(Color.White.ToArgb(), result.GetPixel(12, 12).ToArgb());
         }
+
+        using (var bmp = new Bitmap(60, 40))
+        using (var g = Graphics.FromImage(bmp))
+        {
+            g.Clear(Color.White);
+            bmp.Save(file);
+        }
+
+        new ModelingCommon.ModelingCommon().CropScreenshot(file, 2);
+
+        using (var result = new Bitmap(file))
+        {
+            Assert.Equal(new Size(60, 40), result.Size);
+        }
     }
 }

@@ -67,9 +67,12 @@ namespace ModelingCommon
                 return;
             }
             
-            // GDI+ keeps the file open while the bitmap loaded from it is alive.
-            Bitmap obj = (Bitmap)Image.FromFile(imageFile);
-            Clipboard.SetImage(obj);
+            // GDI+ keeps the file open while the bitmap loaded from it is alive, so the clipboard
+            // gets a copy and the loaded bitmap is disposed.
+            using (Bitmap obj = (Bitmap)Image.FromFile(imageFile))
+            {
+                Clipboard.SetImage(new Bitmap(obj));
+            }
         }
         
         public static void ExportScreenshot(string filename,
@@ -144,14 +147,21 @@ namespace ModelingCommon
                     {
                         if (x < xmin)
                             xmin = x;
-                        else if (x > xmax)
+                        if (x > xmax)
                             xmax = x;
                         if (y < ymin)
                             ymin = y;
-                        else if (y > ymax)
+                        if (y > ymax)
                             ymax = y;
                     }
                 }
+            }
+
+            // An all-white image has nothing to crop, so the file is left as it is.
+            if (xmax < xmin)
+            {
+                bmp.Dispose();
+                return;
             }
 
             //find the entire component
