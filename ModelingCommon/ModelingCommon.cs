@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using NXOpen;
 using NXOpen.UF;
-using System.IO; // 添加文件系统支持
+using System.IO;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using Microsoft.VisualBasic;
@@ -40,18 +40,10 @@ namespace ModelingCommon
 
         public static void ScreenShotToClipBoard()
         {
-            Session theSession = Session.GetSession();
-            UFSession theUFSession = UFSession.GetUFSession();
-            UI theUI = UI.GetUI();
-            Part workPart = theSession.Parts.Work;
-            Part displayPart = theSession.Parts.Display;
-            
             // 创建临时文件路径
-            string imageFile;
-            string tx = Path.GetTempPath();
             // The file name is fixed, so each run overwrites the previous capture in the temp
             // folder.
-            imageFile = Path.Combine(tx, "NXscreenshot.png");
+            string imageFile = Path.Combine(Path.GetTempPath(), "NXscreenshot.png");
             
             try
             {
@@ -61,7 +53,7 @@ namespace ModelingCommon
                     "Png",
                     "White");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // A failed export returns here, so the clipboard keeps whatever it held before.
                 return;
@@ -69,9 +61,9 @@ namespace ModelingCommon
             
             // GDI+ keeps the file open while the bitmap loaded from it is alive, so the clipboard
             // gets a copy and the loaded bitmap is disposed.
-            using (Bitmap obj = (Bitmap)Image.FromFile(imageFile))
+            using (Image screenshot = Image.FromFile(imageFile))
             {
-                Clipboard.SetImage(new Bitmap(obj));
+                Clipboard.SetImage(new Bitmap(screenshot));
             }
         }
         
@@ -80,9 +72,6 @@ namespace ModelingCommon
         {
             Session theSession = Session.GetSession();
             UFSession theUFSession = UFSession.GetUFSession();
-            UI theUI = UI.GetUI();
-            Part workPart = theSession.Parts.Work;
-            Part displayPart = theSession.Parts.Display;
 
             //prevent coordinate marker and work layer number display
             bool origDispWcs = theSession.Parts.BaseDisplay.WCS.Visibility;
@@ -133,9 +122,7 @@ namespace ModelingCommon
             Bitmap bmp = new Bitmap(theImageFile);
 
             int xmin = bmp.Width, xmax = 0, ymin = bmp.Height, ymax = 0;
-            Color colorToBeCropped;
-
-            colorToBeCropped = Color.White;
+            Color colorToBeCropped = Color.White;
 
             for (int y = 0; y <= bmp.Height - 1; y++)
             {
